@@ -1,7 +1,7 @@
 using System;
 using Reflector;
 
-//checks each job as make run opens the add-in
+//checks the add-in as make run opens it
 class Tests
 {
     static int passed, failed;
@@ -20,15 +20,15 @@ class Tests
         var tools = host.CommandBars["Tools"].MenuItems;
         var window = host.Windows["AutoDiagrammer"];
         var boxes = window.Controls[0].Controls;
-        Check("J1", tools.Count == 2 && window.Text == "Auto Diagrammer" && !window.Visible);
+        Check("Load", tools.Count == 2 && window.Text == "Auto Diagrammer" && !window.Visible);
         tools[1].PerformClick();
-        Check("J2", window.Visible);
+        Check("Show", window.Visible);
         host.SelectedItem = window.Controls[0].GetType();
-        Check("J3", boxes.Count == 8 && boxes[7].Text == "Object");
+        Check("Draw", boxes.Count == 8 && boxes[7].Text == "Object");
         host.SelectedIndex = -1;
-        Check("J3", boxes.Count == 0);
+        Check("Draw", boxes.Count == 0);
         host.Dispose();
-        Check("J4", tools.Count == 0 && host.Windows.Count == 0);
+        Check("Unload", tools.Count == 0 && host.Windows.Count == 0);
         Console.WriteLine(passed + " passed, " + failed + " failed");
         return failed;
     }
